@@ -104,14 +104,14 @@ namespace System.Windows.Controls
 
         private void ScheduleEnd()
         {
-            var left = NaturalDuration.TimeSpan - Position;
-            endTimer.Change(clock.IsRunning ? (left > TimeSpan.Zero ? left : TimeSpan.Zero) : Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
+            // Position never passes the length, so the time left is never negative.
+            endTimer.Change(clock.IsRunning ? NaturalDuration.TimeSpan - Position : Timeout.InfiniteTimeSpan, Timeout.InfiniteTimeSpan);
         }
 
         private void CheckEnd()
         {
             if (!clock.IsRunning) return;
-            if (startPosition + clock.Elapsed < NaturalDuration.TimeSpan)
+            if (Position < NaturalDuration.TimeSpan)
             {
                 ScheduleEnd();
                 return;
