@@ -118,14 +118,14 @@ namespace OwOMusicPlayer
         }
 
         /// <summary>
-        /// At 50 and above the full image is shown, from 11 to 49 the low image, and below 10 the
-        /// none image.
+        /// At 50 and above the full image is shown, from 11 to 49 the low image, and at 10 and
+        /// below the none image.
         /// </summary>
         private void MusicVolumeOnScroll(int value)
         {
             if (MusicVolume.Value >= 50) volumeKnob.BackgroundImage = Properties.Resources.volumeFull;
             else if (MusicVolume.Value > 10 && MusicVolume.Value < 50) volumeKnob.BackgroundImage = Properties.Resources.volumeLow;
-            else if (MusicVolume.Value < 10) volumeKnob.BackgroundImage = Properties.Resources.volumeNone;
+            else if (MusicVolume.Value <= 10) volumeKnob.BackgroundImage = Properties.Resources.volumeNone;
         }
 
         /// <summary>

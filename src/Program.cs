@@ -33,7 +33,7 @@ namespace OwOMusicPlayer
                     {
                         DataStruct dS;
                         dS.dwData = IntPtr.Zero;
-                        dS.cbData = new StringInfo(customMessage).LengthInTextElements * 4;
+                        dS.cbData = (customMessage.Length + 1) * Marshal.SystemDefaultCharSize;
                         dS.lpData = Marshal.StringToHGlobalAuto(customMessage);
                         // 0x004A is WM_COPYDATA. lpData points to the string copied into unmanaged
                         // memory.

@@ -65,7 +65,7 @@ namespace OwOMusicPlayer.Tests
             var path = Wav("handed over", 2);
             DataStruct dS;
             dS.dwData = IntPtr.Zero;
-            dS.cbData = new StringInfo(path).LengthInTextElements * 4;
+            dS.cbData = (path.Length + 1) * Marshal.SystemDefaultCharSize;
             dS.lpData = Marshal.StringToHGlobalAuto(path);
             var lParam = Marshal.AllocHGlobal(Marshal.SizeOf(dS));
             Marshal.StructureToPtr(dS, lParam, false);
