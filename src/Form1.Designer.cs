@@ -48,7 +48,7 @@ namespace OwOMusicPlayer
             this.MusicProgress = new ReaLTaiizor.Controls.HopeTrackBar();
             this.playlist = new ReaLTaiizor.Controls.MetroListBox();
             this.MusicVolume = new ReaLTaiizor.Controls.HopeTrackBar();
-            this.button1 = new System.Windows.Forms.Button();
+            this.loopButton = new System.Windows.Forms.Button();
             this.volumeKnob = new System.Windows.Forms.Button();
             this.StopFile = new System.Windows.Forms.Button();
             this.PlayFile = new System.Windows.Forms.Button();
@@ -263,20 +263,20 @@ namespace OwOMusicPlayer
             this.MusicVolume.UnknownColor = System.Drawing.Color.White;
             this.MusicVolume.Value = 50;
             // 
-            // button1
+            // loopButton
             // 
-            this.button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.button1.BackColor = System.Drawing.Color.White;
-            this.button1.BackgroundImage = global::OwOMusicPlayer.Properties.Resources.loop;
-            this.button1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(497, 471);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(38, 41);
-            this.button1.TabIndex = 20;
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.loopButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.loopButton.BackColor = System.Drawing.Color.White;
+            this.loopButton.BackgroundImage = global::OwOMusicPlayer.Properties.Resources.loop;
+            this.loopButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.loopButton.FlatAppearance.BorderSize = 0;
+            this.loopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.loopButton.Location = new System.Drawing.Point(497, 471);
+            this.loopButton.Name = "loopButton";
+            this.loopButton.Size = new System.Drawing.Size(38, 41);
+            this.loopButton.TabIndex = 20;
+            this.loopButton.UseVisualStyleBackColor = false;
+            this.loopButton.Click += new System.EventHandler(this.loopButton_Click);
             // 
             // volumeKnob
             // 
@@ -329,7 +329,7 @@ namespace OwOMusicPlayer
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(949, 558);
             this.Controls.Add(this.MusicVolume);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.loopButton);
             this.Controls.Add(this.playlist);
             this.Controls.Add(this.MusicProgress);
             this.Controls.Add(this.totalDuration);
@@ -374,7 +374,7 @@ namespace OwOMusicPlayer
         private System.Windows.Forms.Label totalDuration;
         private ReaLTaiizor.Controls.HopeTrackBar MusicProgress;
         private ReaLTaiizor.Controls.MetroListBox playlist;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button loopButton;
         private ReaLTaiizor.Controls.HopeTrackBar MusicVolume;
     }
 }

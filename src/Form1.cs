@@ -279,7 +279,7 @@ namespace OwOMusicPlayer
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void loopButton_Click(object sender, EventArgs e)
         {
             player.Loop = 1;
 
@@ -288,13 +288,13 @@ namespace OwOMusicPlayer
             switch (player.Loop)
             {
                 case 0:
-                    button1.BackgroundImage = Properties.Resources.loop;
+                    loopButton.BackgroundImage = Properties.Resources.loop;
                     break;
                 case 1:
-                    button1.BackgroundImage = Properties.Resources.loopSelect;
+                    loopButton.BackgroundImage = Properties.Resources.loopSelect;
                     break;
                 case 2:
-                    button1.BackgroundImage = Properties.Resources.loop1Select;
+                    loopButton.BackgroundImage = Properties.Resources.loop1Select;
                     break;
             }
 

@@ -185,7 +185,7 @@ namespace OwOMusicPlayer.Tests
         public void LoopButtonCyclesOffAllOne()
         {
             Start("");
-            var loop = Find<Button>("button1");
+            var loop = Find<Button>("loopButton");
             foreach (var expected in new[] { "loopSelect", "loop1Select", "loop" })
             {
                 loop.PerformClick();
@@ -212,7 +212,7 @@ namespace OwOMusicPlayer.Tests
         {
             Start("");
             AddTracks(Wav("first", 2), Wav("last", 1));
-            var loop = Find<Button>("button1");
+            var loop = Find<Button>("loopButton");
 
             // Off: playback stays ended on the last entry.
             Pick(1);
