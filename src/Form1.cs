@@ -65,7 +65,7 @@ namespace OwOMusicPlayer
                 player.ChangeMusicPosition(MusicProgress.Value);
                 clock.Start();
             };
-            MusicProgress.MouseClick += (sneder, e) =>
+            MusicProgress.MouseClick += (sender, e) =>
             {
                 clock.Stop();
                 // The click's x offset is mapped onto the bar's range. A click at x = 405 on an
