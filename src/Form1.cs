@@ -70,7 +70,7 @@ namespace OwOMusicPlayer
                 clock.Stop();
                 // The click's x offset is mapped onto the bar's range. A click at x = 405 on an
                 // 810-pixel bar spanning 0..240 gives 0.5 × 240 = 120 seconds.
-                var val = ((double)e.X / (double)MusicProgress.Width) * (MusicProgress.MaxValue - MusicProgress.MinValue);
+                var val = ((double)e.X / MusicProgress.Width) * (MusicProgress.MaxValue - MusicProgress.MinValue);
                 MusicProgress.Value = Convert.ToInt32(val);
                 player.ChangeMusicPosition(MusicProgress.Value);
                 clock.Start();
@@ -184,7 +184,7 @@ namespace OwOMusicPlayer
             clock.Stop();
             MusicProgress.Value = 0;
             player.Stop();
-            PlayFile.BackgroundImage = PlayFile.BackgroundImage = Properties.Resources.play;
+            PlayFile.BackgroundImage = Properties.Resources.play;
         }
 
         /// <summary>
