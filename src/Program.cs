@@ -9,7 +9,7 @@ namespace OwOMusicPlayer
     static class Program
     {
         [DllImport("user32.dll", EntryPoint = "SendMessage", CharSet = CharSet.Auto, SetLastError = true)]
-        static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam, ref DataStruct lParam);
+        static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam, ref CopyDataStruct lParam);
         /// <summary>
         ///  The main entry point for the application.
         /// </summary>
@@ -30,7 +30,7 @@ namespace OwOMusicPlayer
                     // itself.
                     if (p.MainWindowHandle != IntPtr.Zero)
                     {
-                        DataStruct dS;
+                        CopyDataStruct dS;
                         dS.dwData = IntPtr.Zero;
                         dS.cbData = (customMessage.Length + 1) * Marshal.SystemDefaultCharSize;
                         dS.lpData = Marshal.StringToHGlobalAuto(customMessage);

@@ -8,16 +8,6 @@ namespace OwOMusicPlayer
     /// expects when marshalled.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    public struct DataStruct
-    {
-        public IntPtr dwData;
-        public int cbData;
-        public IntPtr lpData;
-    }
-
-    [StructLayout(LayoutKind.Sequential)]
-
-
     public struct CopyDataStruct
     {
         public IntPtr dwData;

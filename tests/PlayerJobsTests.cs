@@ -63,7 +63,7 @@ namespace OwOMusicPlayer.Tests
         {
             Start("");
             var path = Wav("handed over", 2);
-            DataStruct dS;
+            CopyDataStruct dS;
             dS.dwData = IntPtr.Zero;
             dS.cbData = (path.Length + 1) * Marshal.SystemDefaultCharSize;
             dS.lpData = Marshal.StringToHGlobalAuto(path);
