@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Markup;
 using System.Runtime.InteropServices;
 namespace OwOMusicPlayer
 {
